@@ -1,0 +1,4 @@
+public partial class Letterbox {
+	public float width;
+	public float height;
+}
