@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// Gravity is on only while an Interactor overlaps this trigger, and off again once it leaves.
+/// Gravity is on only while an Interactor overlaps this trigger, and off again once the last leaves.
 /// </summary>
 public class GravityYes : MonoBehaviour {
+	int interactors;
 	void FixedUpdate() {
 		// Wakes the body every physics step so a gravity change takes effect even while it sleeps.
 		rigidbody.WakeUp();
@@ -16,11 +17,12 @@ public class GravityYes : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider other) {
 		if(other.GetComponent<Interactor>() != null) {
+			interactors++;
 			GravityOn();
 		}
 	}
 	void OnTriggerExit(Collider other) {
-		if(other.GetComponent<Interactor>() != null) {
+		if(other.GetComponent<Interactor>() != null && --interactors == 0) {
 			GravityOff();
 		}
 	}

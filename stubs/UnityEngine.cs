@@ -1,5 +1,4 @@
-// A plain stand-in for the Unity engine, which can't be had here: what the scripts call, and what plays
-// the engine's part (new GameObject(), AddComponent, SendMessage). No physics, no rendering.
+// A plain stand-in for the Unity engine: what the scripts call, and what plays the engine's part.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

@@ -54,12 +54,15 @@ public class JobTests {
 		GameObject body = new GameObject();
 		Rigidbody rigidbody = body.AddComponent<Rigidbody>();
 		body.AddComponent<GravityYes>();
-		GameObject hand = new GameObject();
-		hand.AddComponent<Interactor>();
-		Collider plain = new GameObject().AddComponent<Collider>(), interactor = hand.AddComponent<Collider>();
+		Collider Hand() {
+			GameObject hand = new GameObject();
+			hand.AddComponent<Interactor>();
+			return hand.AddComponent<Collider>();
+		}
+		Collider plain = new GameObject().AddComponent<Collider>(), interactor = Hand(), second = Hand();
 		foreach (var (message, other, useGravity) in new[] {
-			("OnTriggerEnter", plain, false), ("OnTriggerEnter", interactor, true),
-			("OnTriggerExit", plain, true), ("OnTriggerExit", interactor, false) }) {
+			("OnTriggerEnter", plain, false), ("OnTriggerEnter", interactor, true), ("OnTriggerEnter", second, true),
+			("OnTriggerExit", plain, true), ("OnTriggerExit", interactor, true), ("OnTriggerExit", second, false) }) {
 			body.SendMessage(message, other);
 			Assert.Equal(useGravity, rigidbody.useGravity);
 		}
