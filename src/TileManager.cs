@@ -8,13 +8,10 @@ public partial class TileManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		Vector2 player_pos, target_pos, a, b, c;
+		Vector2 player_pos, a, b, c;
 		// Position in tile units; world z maps to the tile grid's y.
 		player_pos.x = player.transform.position.x / tileSize.x;
 		player_pos.y = player.transform.position.z / tileSize.y;
-
-		target_pos.x = Mathf.Round(player_pos.x);
-		target_pos.y = Mathf.Round(player_pos.y);
 
 		// Tile A
 		a.x = Mathf.Round(player_pos.x / 2) * 2;
