@@ -37,16 +37,12 @@ public partial class TileManager : MonoBehaviour {
 	}
 
 	public Tile GetTile(GameObject o) {
-		Vector2 pos, target;
+		Vector2 pos;
 		bool odd_x, odd_y;
-		Tile[] tiles = new Tile[] {tileA, tileB, tileC, tileD};
 		// Picks a tile by the parity of the rounded grid cell, matching the even/odd layout that
 		// Update gives A to D.
 		pos.x = o.transform.position.x / tileSize.x;
 		pos.y = o.transform.position.z / tileSize.y;
-
-		target.x = Mathf.Round(pos.x);
-		target.y = Mathf.Round(pos.y);
 
 		// Abs before rounding keeps the result of % 2 non-negative, so a negative odd cell still
 		// counts as odd.
